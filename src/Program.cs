@@ -267,7 +267,7 @@ namespace MyLOGIN_試作
                 {
                     myFileRW.ReadMyUnlimit(out secret2);
 
-                    if (secret2.Substring(156, 1) == "0" & secret2.Substring(260, 1) == "0" & secret2.Substring(414, 1) == "Q" & secret2.Substring(621, 1) == "L" & secret2.Substring(962, 1) == "O")
+                    if (secret2.Length > 962 && secret2.Substring(156, 1) == "0" & secret2.Substring(260, 1) == "0" & secret2.Substring(414, 1) == "Q" & secret2.Substring(621, 1) == "L" & secret2.Substring(962, 1) == "O")
                     {
                         ControlData = ControlData.Remove(39, 7);
                         ControlData = ControlData.Insert(39, "myLogin");
