@@ -34,10 +34,7 @@ namespace MyLOGIN_試作
         {
             if (textBox1.Text.Trim() == "")
             {
-                Program.MsgTitle = "ニックネームの入力";
-                Program.MsgContents = "◆ニックネームを入力してください。";
-                F21注意MSG myF21注意MSG = new F21注意MSG();
-                myF21注意MSG.ShowDialog();
+                F21注意MSG.Message("ニックネームの入力", "◆ニックネームを入力してください。");
                 return;
             }
 

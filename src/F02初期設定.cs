@@ -38,7 +38,7 @@ namespace MyLOGIN_試作
         {
             if (Regex.IsMatch(textBox1.Text, "^[a-z0-9]{5,25}$") == false)
             {
-                Message("基幹語の入力", "◆基幹語は半角英数小文字で5文字～25文字です。");
+                F21注意MSG.Message("基幹語の入力", "◆基幹語は半角英数小文字で5文字～25文字です。");
                 return;
             }
 
@@ -58,7 +58,7 @@ namespace MyLOGIN_試作
                 String kikango = "" + dummy3[13] + dummy3[17] + dummy3[23] + dummy3[31] + dummy3[57] + dummy3.Substring(71, bunkolen);
                 if (str2 != kikango)
                 {
-                    Message("基幹語の照合", "◆基幹語が違います。\r\n\r\n◆初回に設定した基幹語を入力してください。");
+                    F21注意MSG.Message("基幹語の照合", "◆基幹語が違います。\r\n\r\n◆初回に設定した基幹語を入力してください。");
                     return;
                 }
             }
@@ -71,14 +71,6 @@ namespace MyLOGIN_試作
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        private void Message(String title, String contents)
-        {
-            Program.MsgTitle = title;
-            Program.MsgContents = contents;
-            F21注意MSG myF21注意MSG = new F21注意MSG();
-            myF21注意MSG.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)

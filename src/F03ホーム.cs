@@ -145,15 +145,22 @@ namespace MyLOGIN_試作
 
         private void button新パスワード_Click(object sender, EventArgs e)
         {
+            NewPassword();
+        }
+
+        // 基幹語と分枝語と生成モードから新パスワードを作って見せる。分枝語が無ければ false
+        private Boolean NewPassword()
+        {
             if (textBox分枝語.Text.Trim() == "")
             {
-                Message("分枝語の入力", "◆分枝語を入力してください。");
-                return;
+                F21注意MSG.Message("分枝語の入力", "◆分枝語を入力してください。");
+                return false;
             }
             Program.GeneMode = comboBoxMode.Text;
             Program.Branchword = textBox分枝語.Text.Trim();
             myPasswordGenerator.PassGen(Program.Baseword, Program.Branchword, out Program.Password, Program.GeneMode);
             textBox新PWD.Text = Program.Password;
+            return true;
         }
 
         private void button記帳_Click(object sender, EventArgs e)
@@ -163,22 +170,22 @@ namespace MyLOGIN_試作
             myFileRW.ReadSiteNamesFile(out siteCount);
             if (sitename == "")
             {
-                Message("サイト名の入力", "◆サイト名を入力してください。");
+                F21注意MSG.Message("サイト名の入力", "◆サイト名を入力してください。");
                 return;
             }
             if (sitename.Length > 30 | sitename.IndexOfAny(@"\<>"":?|*/".ToCharArray()) >= 0) //サイト名は内部ファイル名としても使用される
             {
-                Message("サイト名の入力", "◆サイト名はmax30文字までです。\r\n\r\n◆ファイル名禁止の９記号　\\ < > \" : ? | * / は使えません。");
+                F21注意MSG.Message("サイト名の入力", "◆サイト名はmax30文字までです。\r\n\r\n◆ファイル名禁止の９記号　\\ < > \" : ? | * / は使えません。");
                 return;
             }
             if (Program.mySitenames.Take(siteCount).Any(name => String.Equals(name, sitename, StringComparison.OrdinalIgnoreCase)))
             {
-                Message("サイト名の入力", "◆「" + sitename + "」は既に記帳されています。\r\n\r\n◆サイト名の大文字小文字は同じと見なされます。");
+                F21注意MSG.Message("サイト名の入力", "◆「" + sitename + "」は既に記帳されています。\r\n\r\n◆サイト名の大文字小文字は同じと見なされます。");
                 return;
             }
             if (siteCount >= Program.mySitenames.Length)
             {
-                Message("サイト数", "◆記帳できるサイト数はmax200サイトです。");
+                F21注意MSG.Message("サイト数", "◆記帳できるサイト数はmax200サイトです。");
                 return;
             }
 
@@ -190,7 +197,7 @@ namespace MyLOGIN_試作
                 password = textBox既存PWD.Text;
                 if (password == "")
                 {
-                    Message("既存パスワードの入力", "◆既存のパスワードを入力してください。");
+                    F21注意MSG.Message("既存パスワードの入力", "◆既存のパスワードを入力してください。");
                     return;
                 }
                 // 疑似分枝語：PassGen の Mode0 が取り除く位置（0に1文字、2に3文字、7に1文字、9に2文字）に乱数文字を挟む
@@ -202,14 +209,10 @@ namespace MyLOGIN_試作
             }
             else
             {
-                if (textBox分枝語.Text.Trim() == "")
+                if (NewPassword() == false)
                 {
-                    Message("分枝語の入力", "◆分枝語を入力してください。");
                     return;
                 }
-                Program.GeneMode = comboBoxMode.Text;
-                Program.Branchword = textBox分枝語.Text.Trim();
-                myPasswordGenerator.PassGen(Program.Baseword, Program.Branchword, out Program.Password, Program.GeneMode);
                 bch = Program.Branchword;
                 mode = Program.GeneMode;
                 password = Program.Password;
@@ -270,14 +273,6 @@ namespace MyLOGIN_試作
         private void button終了_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        private void Message(String title, String contents)
-        {
-            Program.MsgTitle = title;
-            Program.MsgContents = contents;
-            F21注意MSG myF21注意MSG = new F21注意MSG();
-            myF21注意MSG.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)

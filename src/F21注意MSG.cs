@@ -26,6 +26,15 @@ namespace MyLOGIN_試作
             textBox1.Select(0, 0);
         }
 
+        /// <summary>Shows a message as Program.Main does, through Program.MsgTitle and Program.MsgContents.</summary>
+        public static void Message(String title, String contents)
+        {
+            Program.MsgTitle = title;
+            Program.MsgContents = contents;
+            F21注意MSG myF21注意MSG = new F21注意MSG();
+            myF21注意MSG.ShowDialog();
+        }
+
         private void buttonOK_Click(object sender, EventArgs e)
         {
             this.Close();

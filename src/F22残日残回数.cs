@@ -37,10 +37,7 @@ namespace MyLOGIN_試作
 
             if (50 - Program.PastDays < 0 | 50 - Program.UsedKaisu < 0)
             {
-                Program.MsgTitle = "有期版からのお知らせ";
-                Program.MsgContents = "◆有期版の使用期限（50日あるいは起動50回）が過ぎました。" + "\r\n\r\n◆引き続きご利用いただくには、ライセンスキー・ファイル MyUnlimit.txt をご購入ください。";
-                F21注意MSG myF21注意MSG = new F21注意MSG();
-                myF21注意MSG.ShowDialog();
+                F21注意MSG.Message("有期版からのお知らせ", "◆有期版の使用期限（50日あるいは起動50回）が過ぎました。" + "\r\n\r\n◆引き続きご利用いただくには、ライセンスキー・ファイル MyUnlimit.txt をご購入ください。");
                 Environment.Exit(0);
             }
         }

@@ -12,7 +12,7 @@ namespace MyLOGIN_試作
             File.Delete(Program.SiteNamesfilename);
             File.CreateText(Program.SiteNamesfilename).Close();
             int index = 0;
-            while (Program.mySitenames[index] != null)
+            while (index < Program.mySitenames.Length && Program.mySitenames[index] != null)
             {
                 if (Program.mySitenames[index] != sitename)
                 {
