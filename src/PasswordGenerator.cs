@@ -1,6 +1,7 @@
 namespace MyLOGIN_試作
 {
     using System;
+    using System.Security.Cryptography;
     using System.Text;
 
     public class PasswordGenerator
@@ -615,12 +616,16 @@ namespace MyLOGIN_試作
         {
             string str = "0123456789abcdefghijklmnopqrstuvwxyz0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
             StringBuilder builder = new StringBuilder(leng);
-            Random random = new Random();
-            for (int i = 0; i < leng; i++)
+            using (RandomNumberGenerator random = RandomNumberGenerator.Create())
             {
-                int index = random.Next(str.Length);
-                char ch = str[index];
-                builder.Append(ch);
+                byte[] bytes = new byte[4];
+                for (int i = 0; i < leng; i++)
+                {
+                    random.GetBytes(bytes);
+                    int index = (int)(BitConverter.ToUInt32(bytes, 0) % (uint)str.Length);
+                    char ch = str[index];
+                    builder.Append(ch);
+                }
             }
             return builder.ToString();
         }

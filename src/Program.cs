@@ -23,7 +23,7 @@ namespace MyLOGIN_試作
         /// <summary>
         /// グローバル宣言
         /// </summary>
-        public static String CurDir = ""; //起動時カレントディレクトリ（プログラムが格納されているフォルダ）
+        public static String CurDir = ""; //プログラムが格納されているフォルダ（起動時のカレントディレクトリによらない）
         public static String nickname = ""; //<ニックネーム>
         public static String SiteFolder = ""; //<ログイン設定記録用データファイルが保管されているフォルダ名>
 
@@ -105,7 +105,7 @@ namespace MyLOGIN_試作
             FileRW myFileRW = new FileRW();
             PasswordGenerator myPasswordGenerator = new PasswordGenerator();
 
-            CurDir = System.IO.Directory.GetCurrentDirectory(); //カレントディレクトリを調べる
+            CurDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/'); //プログラムが格納されているフォルダを調べる
 
             SiteFolder = CurDir + @"\MyLoginDATA";
 

@@ -42,6 +42,7 @@ namespace MyLOGIN.Tests
                 Assert.True(File.Exists(Path.Combine(dir, "MyLoginDATA", name)), name);
             }
             Assert.True(File.Exists(Path.Combine(dir, "ml_Info_ml.txt")));
+            Assert.False(Directory.Exists(Path.Combine(Directory.GetCurrentDirectory(), "MyLoginDATA")));
         }
 
         [Fact]

@@ -41,13 +41,17 @@ namespace MyLOGIN.Tests
             On<F02初期設定>(f => { Type(f, "textBox1", "abcde"); Click(f, "buttonOK"); }),
         };
 
-        /// <summary>A new program folder as the current directory, with the chart picture in it.</summary>
+        /// <summary>The program folder with no data in it yet, started from another current directory, as a shortcut does.</summary>
         public static string NewFolder()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "mylogin-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ml_Flowpic_ml.jpg"), Path.Combine(dir, "ml_Flowpic_ml.jpg"));
-            Directory.SetCurrentDirectory(dir);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            if (Directory.Exists(Path.Combine(dir, "MyLoginDATA")))
+            {
+                Directory.Delete(Path.Combine(dir, "MyLoginDATA"), true);
+            }
+            File.Delete(Path.Combine(dir, "ml_Info_ml.txt"));
+            File.Delete(Path.Combine(dir, "MyUnlimit.txt"));
+            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "mylogin-" + Guid.NewGuid().ToString("N"))).FullName);
             return dir;
         }
 
@@ -109,6 +113,11 @@ namespace MyLOGIN.Tests
                 try
                 {
                     body();
+                    // With no ThreadException handler, Mono ends the message loop on an exception by Application.Exit, so a failed step can end the run as if it passed.
+                    if (failure != null)
+                    {
+                        throw failure;
+                    }
                     if (next < steps.Length)
                     {
                         throw new Exception("the program ended before step " + next);
