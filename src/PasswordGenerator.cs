@@ -130,7 +130,7 @@ namespace MyLOGIN_試作
                     builder.Remove(7, 1);
                     builder.Remove(2, 3);
                     builder.Remove(0, 1);
-                    int length = int.Parse(Program.myLoginData[0x12]);
+                    int length = int.Parse(Program.myLoginData[18]);
                     string PreString = builder.ToString().Substring(0, length);
                     int sum = 0;
                     this.MojiShuffle(PreString, out Password, out sum);
