@@ -113,10 +113,10 @@ namespace MyLOGIN_試作
             }
             else
             {
-                using (StreamWriter writer2 = new StreamWriter(Program.SiteNamesfilename, true, System.Text.Encoding.UTF8))
+                using (StreamWriter writer = new StreamWriter(Program.SiteNamesfilename, true, System.Text.Encoding.UTF8))
                 {
-                    writer2.WriteLine(str);
-                    writer2.Close();
+                    writer.WriteLine(str);
+                    writer.Close();
                 }
             }
         }

@@ -35,8 +35,7 @@ namespace MyLOGIN_試作
 
         public void ReverseStr(string normal, out string reverse)
         {
-            char[] chArray = new char[200];
-            chArray = normal.ToCharArray();
+            char[] chArray = normal.ToCharArray();
             Array.Reverse(chArray);
             reverse = new string(chArray);
         }
@@ -623,8 +622,7 @@ namespace MyLOGIN_試作
                 {
                     random.GetBytes(bytes);
                     int index = (int)(BitConverter.ToUInt32(bytes, 0) % (uint)str.Length);
-                    char ch = str[index];
-                    builder.Append(ch);
+                    builder.Append(str[index]);
                 }
             }
             return builder.ToString();

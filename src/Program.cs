@@ -341,8 +341,7 @@ namespace MyLOGIN_試作.Properties
         {
             get
             {
-                bool flag = object.ReferenceEquals(Resources.resourceMan, null);
-                if (flag)
+                if (object.ReferenceEquals(Resources.resourceMan, null))
                 {
                     ResourceManager resourceManager = new ResourceManager("MyLOGIN_試作.Properties.Resources", typeof(Resources).Assembly);
                     Resources.resourceMan = resourceManager;
