@@ -116,10 +116,10 @@ namespace MyLOGIN_試作
         {
             BWD = BWD.Trim();
             BCH = BCH.Trim();
-            string bWD = "";
-            this.ReverseStr(BWD, out bWD);
-            string str2 = "";
-            this.ReverseStr(BCH, out str2);
+            string reverseBWD = "";
+            this.ReverseStr(BWD, out reverseBWD);
+            string reverseBCH = "";
+            this.ReverseStr(BCH, out reverseBCH);
             Password = "";
             switch (GeneMode)
             {
@@ -140,7 +140,7 @@ namespace MyLOGIN_試作
                     return;
 
                 case "Mode2":
-                    Password = BWD + str2;
+                    Password = BWD + reverseBCH;
                     return;
 
                 case "Mode3":
@@ -148,7 +148,7 @@ namespace MyLOGIN_試作
                     return;
 
                 case "Mode4":
-                    Password = BCH + bWD;
+                    Password = BCH + reverseBWD;
                     return;
 
                 case "Mode5":
@@ -156,15 +156,15 @@ namespace MyLOGIN_試作
                     return;
 
                 case "Mode6":
-                    this.CheckedPattern(bWD, BCH, "Top", out Password, "Reverse");
+                    this.CheckedPattern(reverseBWD, BCH, "Top", out Password, "Reverse");
                     return;
 
                 case "Mode7":
-                    this.CheckedPattern(bWD, str2, "Top", out Password, "Normal");
+                    this.CheckedPattern(reverseBWD, reverseBCH, "Top", out Password, "Normal");
                     return;
 
                 case "Mode8":
-                    this.CheckedPattern(BWD, str2, "Top", out Password, "Reverse");
+                    this.CheckedPattern(BWD, reverseBCH, "Top", out Password, "Reverse");
                     return;
 
                 case "Mode9":

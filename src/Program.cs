@@ -233,14 +233,14 @@ namespace MyLOGIN_試作
             myFileRW.Readml_Info_ml(out InfoData);
 
             //ニックネーム読み出し
-            Int32 stri = Int32.Parse(ControlData.Substring(156, 2));
-            nickname = ControlData.Substring(158, stri); //ニックネーム読み出し
+            Int32 nicknameLength = Int32.Parse(ControlData.Substring(156, 2));
+            nickname = ControlData.Substring(158, nicknameLength); //ニックネーム読み出し
 
             //ニックネーム読み出し時に解読する
             String secret = ""; //復号化後の秘密保持テキストを入れておく変数
 
             myPasswordGenerator.ReverseDouble(nickname, out secret); //暗号強度加重解読による復号化
-            nickname = secret.Substring(8, (stri / 2) - 18);
+            nickname = secret.Substring(8, (nicknameLength / 2) - 18);
 
             if (ControlData.Substring(39, 7) == "myLogin" & InfoData.Substring(39, 10) == "UkDbJQ. jL")
             {

@@ -4,11 +4,11 @@ namespace MyLOGIN_試作
 
     public class SiteNamesFileUpdate
     {
-        public void DeleteSite(string sitename, int a)
+        public void DeleteSite(string sitename, int siteCountUpdate)
         {
-            FileRW yrw = new FileRW();
-            int num2;
-            yrw.ReadSiteNamesFile(out num2);
+            FileRW myFileRW = new FileRW();
+            int siteCount;
+            myFileRW.ReadSiteNamesFile(out siteCount);
             File.Delete(Program.SiteNamesfilename);
             File.CreateText(Program.SiteNamesfilename).Close();
             int index = 0;
@@ -18,14 +18,14 @@ namespace MyLOGIN_試作
                 {
                     Program.SiteNamesFileData[0] = Program.mySitenames[index];
                     Program.SiteNamesFileData[1] = Program.mySitecolors[index];
-                    yrw.AppendSiteNamesFile(index);
+                    myFileRW.AppendSiteNamesFile(index);
                 }
                 index++;
             }
             File.Delete(Path.Combine(Program.SiteFolder, sitename + ".txt"));
-            if (a == 1)
+            if (siteCountUpdate == 1)
             {
-                yrw.WriteSiteCountFile(index - 1);
+                myFileRW.WriteSiteCountFile(index - 1);
             }
         }
     }
